@@ -60,11 +60,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         public static bool AllowUnknownProperties => true;
         public static bool DontValidAllowUnknownProperties => true;
         public static System.Collections.Hashtable ES2RT_Event => null;
-        /// <summary>
-        /// AllowedActions is read through HmiScreenItem, so the wrapped object must also be that
-        /// type or the cast throws.
-        /// </summary>
-        public Siemens.Welrator.Hmi.Utah.GraphX.TabObjectType AllowedActions => ((Siemens.Welrator.Hmi.Utah.GraphX.HmiScreenItem)this.baseHmiObject).AllowedActions;
+        public Siemens.Welrator.Hmi.Utah.GraphX.TabObjectType AllowedActions => this.baseHmiObject.AllowedActions;
         public string ES2RTChangedPropertyNames => this.baseHmiObject.ES2RTChangedPropertyNames;
         public Type ES2RTContainedType => this.baseHmiObject.ES2RTContainedType;
         public string ES2RTTypeAssemblyFullName => this.baseHmiObject.ES2RTTypeAssemblyFullName;

@@ -6,7 +6,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     {
         private  global::Siemens.Welrator.Hmi.Utah.GraphX.HmiScreenItem baseHmiObject;
         public DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_HmiScreenItem(  global::Siemens.Welrator.Hmi.Utah.GraphX.HmiScreenItem BaseHmiObject) : 
-                base((Siemens.Welrator.Hmi.Utah.Common.Base.IPropertyTable)BaseHmiObject)
+                base(BaseHmiObject)
         {
             this.baseHmiObject = BaseHmiObject;
         }
@@ -107,7 +107,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         {
             get
             {
-                return ((Siemens.Welrator.Hmi.Utah.Common.Base.HmiObject)(this.baseHmiObject)).Proxy;
+                return this.baseHmiObject.Proxy;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
