@@ -126,7 +126,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [Browsable(false)]
         public string EventPreCode { get => baseHmiObject.EventPreCode; set => baseHmiObject.EventPreCode = value; }
         /// <summary>
-        /// Read-only pass-throughs from here on; all need a non-null wrapped HmiScreen.
+        /// Pass-throughs from here on; all need a non-null wrapped HmiScreen.
         /// </summary>
         [Browsable(false)]
         public bool HasOverview => baseHmiObject.HasOverview;
